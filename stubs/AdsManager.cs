@@ -1,0 +1,22 @@
+// Stand-in for the ad service, which is not rebuilt here: it shows no ad, each call writes its own name.
+using System;
+using System.Runtime.CompilerServices;
+
+public class AdsManager
+{
+	public static AdsManager Instance = new AdsManager ();
+
+	static void Write ([CallerMemberName] string call = null)
+	{
+		Console.WriteLine ("ads: " + call);
+	}
+
+	public void Nativealargedestroy () { Write (); }
+	public void Nativeamediumdestroy () { Write (); }
+	public void NativeaSmalldestroy () { Write (); }
+	public void NativeaSmalldestroycenter () { Write (); }
+	public void LevelPauseddd () { Write (); }
+	public void nativeaddsmall () { Write (); }
+	public void nativeaddLarge () { Write (); }
+	public void nativeaddsmallcenter () { Write (); }
+}
