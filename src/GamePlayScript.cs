@@ -166,7 +166,7 @@ public GameObject pausePanel;
 		 gamePlayPanel.gameObject.SetActive(true);
 		 Map.gameObject.SetActive(true);
 		 pausePanel.gameObject.SetActive(false);
-			
+		Time.timeScale = 1;
 		 Application.LoadLevel(Application.loadedLevel);//Restart
 	}
 	public void OnMainMenu()
