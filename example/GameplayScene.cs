@@ -1,4 +1,4 @@
-// The program's start: does the engine's part for the gameplay scene, whose scene file is not here.
+// The program's start: does the engine's part for the gameplay scene.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -18,7 +18,7 @@ public static class GameplayScene
 			Console.WriteLine ("timeScale " + Time.timeScale + ": " + string.Join (", ", Engine.scene.FindAll (o => o.activeSelf).Select (o => o.name + " " + o.transform.position)));
 	}
 
-	// Plays or presses; false once the scripts load a scene by name, which is not part of this project.
+	// False once a scene by name, not part of this project, is loaded.
 	public static bool Run (string command)
 	{
 		float seconds;
@@ -49,7 +49,6 @@ public static class GameplayScene
 		GamePlayScript script = game.AddComponent<GamePlayScript> ();
 		script.pausePanel = Off ("pausePanel");
 		script.gamePlayPanel = Off ("gamePlayPanel");
-		script.gameCompletePanel = Off ("gameCompletePanel");
 		script.FailPanel = Off ("FailPanel");
 		script.startTextPanel = new GameObject ("startTextPanel");
 		script.Map = Off ("Map");

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class level_Selection : MonoBehaviour
 {
-	// Set by the level select screen before the gameplay scene opens; currentLevel counts from 1.
+	// Set by the level select screen.
 	public static int currentLevel;
 	public static int currentPerson;
 }

@@ -1,4 +1,4 @@
-// Stand-in for the ad service, which is not rebuilt here: it shows no ad, each call writes its own name.
+// Stand-in for the ad service: it shows no ad, each call writes its name.
 using System;
 using System.Runtime.CompilerServices;
 

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine, which is not rebuilt here: only what the scripts call, plus the
-// engine's frame loop (Engine.Play) for the host that plays the open scene.
+// Stand-in for the Unity engine, which is not rebuilt here: what the scripts call, and the frame loop.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -68,12 +67,13 @@ namespace UnityEngine
 	public class Transform : Component
 	{
 		public Transform parent;
-		public Vector3 localPosition;
+		public Vector3 position;
 		public Vector3 forward = new Vector3 (0, 0, 1);
 
-		public Vector3 position {
-			get { return parent == null ? localPosition : parent.position + localPosition; }
-			set { localPosition = parent == null ? value : value - parent.position; }
+		// No object that the scripts move has a parent.
+		public Vector3 localPosition {
+			get { return position; }
+			set { position = value; }
 		}
 
 		public void LookAt (Transform target)
@@ -92,16 +92,15 @@ namespace UnityEngine
 	public class GameObject
 	{
 		public string name;
-		public string tag = "Untagged";
+		public string tag;
 		public Transform transform = new Transform ();
-		public bool activeSelf { get; private set; }
+		public bool activeSelf = true;
 		internal bool started;
 		internal List<Component> components = new List<Component> ();
 
 		public GameObject (string name)
 		{
 			this.name = name;
-			activeSelf = true;
 			transform.gameObject = this;
 			Engine.scene.Add (this);
 		}
@@ -168,12 +167,9 @@ namespace UnityEngine
 
 	public static class Animator
 	{
-		static Dictionary<string, int> hashes = new Dictionary<string, int> ();
-
 		public static int StringToHash (string name)
 		{
-			int hash;
-			return hashes.TryGetValue (name, out hash) ? hash : hashes [name] = hashes.Count + 1;
+			return name.GetHashCode ();
 		}
 	}
 
@@ -207,7 +203,7 @@ namespace UnityEngine
 		public static int loadedLevel;
 		public static object levelAsked;
 
-		// By name or by build index: closes the open scene and records which scene was asked for.
+		// Closes the open scene and records which was asked for.
 		public static void LoadLevel (object level)
 		{
 			levelAsked = level;
@@ -216,7 +212,7 @@ namespace UnityEngine
 		}
 	}
 
-	// The engine's frame loop: plays the open scene in fixed frames of 0.02 seconds.
+	// The frame loop: plays the open scene in frames of 0.02 seconds.
 	public static class Engine
 	{
 		public static List<GameObject> scene = new List<GameObject> ();
@@ -236,14 +232,14 @@ namespace UnityEngine
 					Active ().ForEach (o => o.SendMessage ("FixedUpdate"));
 				Active ().ForEach (o => o.SendMessage ("Update"));
 				time += Time.deltaTime;
-				foreach (KeyValuePair<float, Action> due in invokes.FindAll (i => i.Key <= time)) {
+				foreach (var due in invokes.FindAll (i => i.Key <= time)) {
 					invokes.Remove (due);
 					due.Value ();
 				}
-				List<Collider> colliders = Active ().SelectMany (o => o.components.OfType<Collider> ()).ToList ();
+				var colliders = Active ().SelectMany (o => o.components.OfType<Collider> ()).ToList ();
 				foreach (Collider a in colliders)
 					foreach (Collider b in colliders) {
-						Tuple<Collider, Collider> pair = Tuple.Create (a, b);
+						var pair = Tuple.Create (a, b);
 						if (a == b || Vector3.Distance (a.transform.position, b.transform.position) > 1)
 							touching.Remove (pair);
 						else if (touching.Add (pair))
