@@ -15,7 +15,7 @@ public static class GameplayScene
 		Load ();
 		string command;
 		while ((command = Console.ReadLine ()) != null && Run (command))
-			Console.WriteLine ("timeScale " + Time.timeScale + ": " + string.Join (", ", Engine.scene.FindAll (o => o.activeSelf).Select (o => o.name + " " + o.transform.position)));
+			Console.WriteLine ("timeScale " + Time.timeScale + ": " + string.Join (", ", Engine.Active ().Select (o => o.name + " " + o.transform.position)));
 	}
 
 	// False once a scene by name, not part of this project, is loaded.

@@ -248,7 +248,7 @@ namespace UnityEngine
 			}
 		}
 
-		static List<GameObject> Active ()
+		public static List<GameObject> Active ()
 		{
 			return scene.FindAll (o => o.activeSelf);
 		}
