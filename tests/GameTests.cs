@@ -143,7 +143,7 @@ public class GameTests
 	[Fact]
 	public void Normalize ()
 	{
-		Assert.Equal (0.5f, GeneralFunctions.nomalizeValue (15, 10, 20));
-		Assert.Equal (15f, GeneralFunctions.dnormalizeValue (0.5f, 10, 20));
+		Assert.Equal (0.5f, GeneralFunctions.normalizeValue (15, 10, 20));
+		Assert.Equal (15f, GeneralFunctions.denormalizeValue (0.5f, 10, 20));
 	}
 }
