@@ -12,10 +12,9 @@ public class FishMoving : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        Vector3 dir = new Vector3(1f, 0f, 0f);
 
 
         // _factor is in world units per second, so 0.01 moves 0.6 units each minute.
-        transform.position += dir * _factor * Time.deltaTime;
+        transform.position += Vector3.right * _factor * Time.deltaTime;
     }
 }

@@ -9,6 +9,7 @@ namespace UnityEngine
 	public struct Vector3
 	{
 		public float x, y, z;
+		public static readonly Vector3 right = new Vector3 (1, 0, 0);
 
 		public Vector3 (float x, float y, float z)
 		{
